@@ -1,0 +1,9 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Weighbridge
+{
+    [DependsOn(typeof(WeighbridgeDomainSharedModule))]
+    public class WeighbridgeApplicationContractsModule : AbpModule
+    {
+    }
+}
