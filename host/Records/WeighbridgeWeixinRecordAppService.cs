@@ -4,7 +4,7 @@ using Zalvotia.Ics.Weighbridge.Records.Dtos;
 namespace Zalvotia.Ics.Weighbridge.Records
 {
     /// <summary>
-    /// The WeChat-side service, served as its own controller.
+    /// The WeChat-side service, served as its own controller; ControllerBase gives it the response for a 404.
     /// </summary>
     [ApiController]
     [Route("api/app/weighbridge-weixin-record/record")]
