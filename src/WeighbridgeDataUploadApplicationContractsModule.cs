@@ -18,11 +18,5 @@ namespace Zalvotia.Ics.Weighbridge
         typeof(UploadApplicationContractsModule))]
     public class WeighbridgeDataUploadApplicationContractsModule : AbpModule
     {
-        /// <summary>
-        /// The empty constructor does no work; all behaviour comes from the DependsOn list.
-        /// </summary>
-        public WeighbridgeDataUploadApplicationContractsModule()
-        {
-        }
     }
 }
